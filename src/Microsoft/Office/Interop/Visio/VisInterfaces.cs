@@ -2,8 +2,8 @@
  * Declares the host's application, documents and document interfaces, the interface that carries
  * the three application events, and the open flags, with only the members Connect uses. Like the
  * delegates in VisDatas.cs they are local embedded interop types: TypeIdentifier makes each one
- * equivalent to the type with the same GUID in the host's type library, and calls reach the host
- * through these DispIds.
+ * equivalent to the host's type with the same GUID or name, and calls on the three IDispatch
+ * interfaces reach the host through these DispIds.
  */
 namespace Microsoft.Office.Interop.Visio {
 
