@@ -2,10 +2,12 @@
  * A plain stand-in for the Visio host, not Visio. It keeps the documents that are open, with the
  * flags they were opened with, and raises the three application events the add-in listens to: a
  * drawing the user opens raises DocumentOpened, a new drawing DocumentCreated, and closing a
- * document BeforeDocumentClose. OpenEx raises no event. The example and the tests compile it with
- * src/, since the add-in's interop types can't be implemented from another assembly.
+ * document BeforeDocumentClose; closing a closed document throws, as a released COM object would.
+ * OpenEx raises no event. The example and the tests compile it with src/, since the add-in's
+ * interop types can't be implemented from another assembly.
  */
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using Microsoft.Office.Interop.Visio;
 
 namespace VisioStandIn
@@ -69,7 +71,7 @@ namespace VisioStandIn
 
         public void Close()
         {
-            if (closed) return;
+            if (closed) throw new COMException("The document is closed: " + Name);
             closed = true;
             app.Close(this);
         }

@@ -79,6 +79,10 @@ public class ConnectTests : IDisposable
         app.OpenDrawing("Drawing1.vsd");
         app.NewDrawing("Drawing2").Close();
         Assert.Equal(new[] { "Drawing1.vsd 0" }, OpenNames());
+        app.NewDrawing("Drawing3").Close();
+        Assert.Equal(new[] { "Drawing1.vsd 0" }, OpenNames());
+        app.NewDrawing("Drawing4");
+        Assert.Equal(new[] { "Drawing1.vsd 0", "Drawing4 0", Stencil + " 100" }, OpenNames());
     }
 
     [Fact]

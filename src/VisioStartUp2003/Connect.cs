@@ -24,14 +24,14 @@ namespace VisioStartUp2003
         /// </summary>
         Microsoft.Office.Interop.Visio.Application vsoApp;
         /// <summary>
-        /// The opened stencil document; it stays null until VisioStartUp succeeds, which the close
-        /// handler checks.
+        /// The opened stencil document; it is null until VisioStartUp succeeds and again once the
+        /// close handler has closed it, which the close handler checks.
         /// </summary>
         Microsoft.Office.Interop.Visio.Document vsoDoc;
 
         /// <summary>
-        /// Once set it is never cleared here, so the stencil is opened at most once per instance of
-        /// this class.
+        /// Cleared only when the close handler closes the stencil, so the stencil is open at most
+        /// once at a time.
         /// </summary>
         bool docOpen;
 
@@ -47,7 +47,11 @@ namespace VisioStartUp2003
         {
             if (vsoDoc != null)
             {
-                vsoDoc.Close();
+                // Cleared before Close, since closing the stencil raises this event again.
+                Microsoft.Office.Interop.Visio.Document stencil = vsoDoc;
+                vsoDoc = null;
+                docOpen = false;
+                stencil.Close();
             }
         }
 
