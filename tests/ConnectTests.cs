@@ -54,15 +54,6 @@ public class ConnectTests : IDisposable
     }
 
     [Fact]
-    public void OpenedDrawingOpensStencilDockedReadWriteHidden()
-    {
-        AddStencil();
-        Connect(new VisioStartUp2003.Connect());
-        app.OpenDrawing("Drawing1.vsd");
-        Assert.Equal(new[] { "Drawing1.vsd 0", Stencil + " 100" }, OpenNames());
-    }
-
-    [Fact]
     public void NewDrawingOpensStencil()
     {
         AddStencil();

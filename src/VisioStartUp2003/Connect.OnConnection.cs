@@ -2,7 +2,6 @@
  * The half of Connect that the host calls first: it keeps the objects it is handed and joins the
  * three open and close handlers to the application's events.
  */
-using Extensibility;
 using Microsoft.Office.Interop.Visio;
 
 namespace VisioStartUp2003
