@@ -74,21 +74,19 @@ namespace VisioStartUp2003
             // With a StencilPaths value of C:\Stencils, the file checked is
             // C:\Stencils\VisioStartUp.vss.
             string file = vsoApp.StencilPaths + @"\VisioStartUp.vss";
+            // If the file is missing nothing is opened and the flag stays false, so a later
+            // open or create event tries again.
+            if (System.IO.File.Exists(file) && ! docOpen)
             {
-                // If the file is missing nothing is opened and the flag stays false, so a later
-                // open or create event tries again.
-                if (System.IO.File.Exists(file) && ! docOpen)
-                {
-                    // The flags are distinct bits, so adding them combines them as a bitwise OR
-                    // would; the sum is cast to short for OpenEx.
-                    vsoDoc = vsoApp.Documents.OpenEx(file,
-                        (short)VisOpenSaveArgs.visOpenDocked +
-                        (short)VisOpenSaveArgs.visOpenRW +
-                        (short)VisOpenSaveArgs.visOpenHidden);
-                    // Set only after OpenEx returns, so an open that throws leaves the flag false
-                    // and allows another attempt.
-                    docOpen = true;
-                }
+                // The flags are distinct bits, so adding them combines them as a bitwise OR
+                // would; the sum is cast to short for OpenEx.
+                vsoDoc = vsoApp.Documents.OpenEx(file,
+                    (short)VisOpenSaveArgs.visOpenDocked +
+                    (short)VisOpenSaveArgs.visOpenRW +
+                    (short)VisOpenSaveArgs.visOpenHidden);
+                // Set only after OpenEx returns, so an open that throws leaves the flag false
+                // and allows another attempt.
+                docOpen = true;
             }
         }
 
