@@ -4,7 +4,6 @@
  * path from the application's stencil paths and opens the file docked, read-write and hidden. The
  * docOpen flag and the vsoDoc reference are shared between the open and close handlers.
  */
-using System;
 using Extensibility;
 using System.Runtime.InteropServices;
 using Microsoft.Office.Interop.Visio;

@@ -5,7 +5,6 @@
 namespace Microsoft.Office.Interop.Visio {
 
 	using System.Runtime.InteropServices;
-	using Microsoft.Office.Interop.Visio;
 
 
 	/// <summary>
